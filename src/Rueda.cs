@@ -1,0 +1,71 @@
+using UnityEngine;
+
+public class Rueda : MonoBehaviour
+{
+    public float friccion=5.0f;
+	public float limite_fuerza=1.0f;
+
+	/// <summary>
+	/// There are 36 degrees per slice, ten slices per turn.
+	/// </summary>
+	int Cortes=36;
+
+	float Vel;
+
+	bool Lanzar=false;
+
+	float Npos;
+	
+	Vector3 rot;
+
+	float ang;
+
+	int num;
+	int vueltas;
+
+	void  Start (){
+
+}
+	
+	// Update is called once per frame
+	void  Update (){
+		if (Lanzar==true){
+			if (Resultado(transform.eulerAngles.z)==num){
+				if (vueltas<=0){
+			FinResultado(transform.eulerAngles.z);
+				}else
+			Vueltas(num);
+}	
+		// Spin speed scales with remaining turns, so at zero turns it stops rotating.
+		ang=(100*vueltas)*Time.deltaTime;
+		transform.Rotate(0,0,-ang);
+}
+}
+	void Vueltas(int nm){
+	Lanzar=true;
+	vueltas--;
+	Npos=-Cortes*nm;
+	
+	}
+	
+	public void ira(int nm,int rond){
+		if (rond<0)rond=Mathf.Abs(rond);
+	Lanzar=true;
+	vueltas=rond;
+	num=nm;
+	Npos=-Cortes*num;
+	}	
+	
+	int Resultado(float angulo){
+	// Integer division maps the angle to a slice, e.g. 342 gives 36 / 36 = 1.
+	int o=(int)Mathf.Round(378-angulo)/Cortes;
+	return o;
+}
+	void FinResultado(float angulo){
+	rot=transform.eulerAngles;
+	rot.z=Npos;
+	transform.eulerAngles=rot;
+	Lanzar=false;
+	
+	}
+}

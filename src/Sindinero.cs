@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class Sindinero : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+	
+	
+	public void Finanimacion()
+	{
+		
+	}	
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Swipe : MonoBehaviour {
+
+    RaycastHit hit;
+    bool Pulsado;
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -306,6 +306,11 @@ public class Tutorial : MonoBehaviour
 	 /// </summary>
 	 public void SetText(TextMesh textMesh, string text)
     {
+        SetText(textMesh, text, lineLength);
+    }
+
+	 public static void SetText(TextMesh textMesh, string text, float lineLength)
+    {
         if (string.IsNullOrEmpty(text))
         {
             textMesh.text = string.Empty;

@@ -794,17 +794,17 @@ public class SumarCadena : MonoBehaviour {
         }
         if (n > 63)
         {
-            DnNuevo = Dn.Substring(0, 3) + "BBBBBBBB";
+            DnNuevo = Dn.Substring(0, 3) + "BBBBBBB";
 			DnNuevo = DnNuevo.Insert(1,".");
         }
         if (n > 64)
         {
-            DnNuevo = Dn.Substring(0, 3) + "BBBBBBBB";
+            DnNuevo = Dn.Substring(0, 3) + "BBBBBBB";
 			DnNuevo = DnNuevo.Insert(2,".");
         }
         if (n > 65)
         {
-            DnNuevo = Dn.Substring(0, 3) + "BBBBBBBB";
+            DnNuevo = Dn.Substring(0, 3) + "BBBBBBB";
         }
         if (n > 66)
         {

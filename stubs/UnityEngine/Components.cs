@@ -44,7 +44,7 @@ namespace UnityEngine
 				{
 					string[] lineas = tm.text.Split('\n');
 					int largo = 0;
-					foreach (string l in lineas) largo = Math.Max(largo, l.Length);
+					foreach (string l in lineas) largo = Math.Max(largo, l.TrimEnd().Length);
 					b.size = new Vector3(largo * tm.characterSize * 0.2f, lineas.Length * tm.characterSize * 0.3f, 0f);
 				}
 				return b;

@@ -12,6 +12,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objetos = new List<GameObject>();
 		internal static readonly List<Coroutine> corrutinas = new List<Coroutine>();
 		internal static int nivelPendiente = -1;
+		internal static bool cargando;
 		static float acumuladoFijo;
 		static Vector3 dedoPendiente;
 		static bool pulsadoPendiente;
@@ -52,7 +53,17 @@ namespace UnityEngine
 		{
 			Descargar();
 			Application.loadedLevel = level;
-			if (SceneBuilder != null) SceneBuilder(level);
+			if (SceneBuilder != null) Build(() => SceneBuilder(level));
+		}
+
+		public static void Build(Action build)
+		{
+			cargando = true;
+			try { build(); }
+			finally { cargando = false; }
+			foreach (GameObject o in objetos.ToArray())
+				foreach (Component c in o.componentes.ToArray())
+					if (c is Behaviour && o.activeInHierarchy) ((Behaviour)c).Activado();
 		}
 
 		public static void Press(float x, float y) { pulsadoPendiente = true; dedoPendiente = new Vector3(x, y, 0); Frame(); }

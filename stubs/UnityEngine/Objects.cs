@@ -8,7 +8,8 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		string nombre;
+		public virtual string name { get { return nombre; } set { nombre = value; } }
 		public override string ToString() { return name; }
 	}
 
@@ -40,6 +41,7 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			if (value == activo) return;
+			if (Host.cargando) { activo = value; return; }
 			bool antes = activeInHierarchy;
 			Behaviour[] apagados = GetComponentsInChildren<Behaviour>();
 			activo = value;
@@ -56,7 +58,7 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(tipo);
 			c.gameObject = this;
 			componentes.Add(c);
-			if (c is Behaviour && activeInHierarchy) ((Behaviour)c).Activado();
+			if (c is Behaviour && activeInHierarchy && !Host.cargando) ((Behaviour)c).Activado();
 			return c;
 		}
 
@@ -101,6 +103,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : class { return gameObject.GetComponentsInChildren<T>(); }
 		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
@@ -123,7 +126,7 @@ namespace UnityEngine
 			{
 				if (value == habilitado) return;
 				habilitado = value;
-				if (!gameObject.activeInHierarchy) return;
+				if (!gameObject.activeInHierarchy || Host.cargando) return;
 				if (value) Activado(); else if (this is MonoBehaviour) ((MonoBehaviour)this).Llamar("OnDisable", null);
 			}
 		}

@@ -56,7 +56,7 @@ public static class Escenas
 	static void Intro()
 	{
 		GameObject escenario = Crear("escenario");
-		GameObject cam = Crear("Main Camera");
+		GameObject cam = Crear("Camara");
 		cam.tag = "MainCamera";
 		cam.AddComponent<Camera>();
 		cam.AddComponent<AudioSource>();
@@ -88,7 +88,7 @@ public static class Escenas
 
 	static void Granja()
 	{
-		GameObject camara = Crear("Main Camera");
+		GameObject camara = Crear("Camara");
 		camara.tag = "MainCamera";
 		camara.transform.position = new Vector3(0, 5, -10);
 		camara.AddComponent<Camera>();

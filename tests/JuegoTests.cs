@@ -153,6 +153,8 @@ public class GranjaTests : Escena
 	public void Las_ruedas_y_los_rodillos_paran_en_su_cifra()
 	{
 		Granja();
+		Host.Seconds(0.5f);
+		Assert.True(En<ContManager>("ContManager").Puntos > 124);
 		En<ContManager>("ContManager").enabled = false;
 		En<Rueda>("Rueda1").ira(3, 1);
 		Host.Seconds(5);
@@ -200,10 +202,14 @@ public class GranjaTests : Escena
 	public void Los_rotores_giran_segun_su_velocidad_y_el_hud_muestra_el_idioma()
 	{
 		Granja();
-		float helice = Host.Find("Helice").transform.eulerAngles.z, molino = Host.Find("Molino").transform.eulerAngles.y;
+		string[] rotores = { "Helice", "Molino", "IconoNGUI", "IconoCanna" };
+		Vector3[] antes = rotores.Select(r => Host.Find(r).transform.eulerAngles).ToArray();
 		Host.Seconds(1);
-		Assert.Equal(90, Host.Find("Helice").transform.eulerAngles.z - helice, 2);
-		Assert.Equal(10, Host.Find("Molino").transform.eulerAngles.y - molino, 2);
+		Vector3[] giro = rotores.Select((r, i) => Host.Find(r).transform.eulerAngles - antes[i]).ToArray();
+		Assert.Equal(90, giro[0].z, 2);
+		Assert.Equal(10, giro[1].y, 2);
+		Assert.Equal(30, Mathf.Repeat(giro[2].y, 360), 2);
+		Assert.Equal(45, Mathf.Repeat(giro[3].z, 360), 2);
 		Assert.Equal("English", En<Text>("HUDFPS").text);
 		Assert.Contains("rango: 12", Host.Log);
 	}

@@ -20,7 +20,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		Material[] mats;
 
 		public Material material
@@ -126,7 +125,6 @@ namespace UnityEngine
 		public float speed = 1f;
 		public bool playing = true;
 		public void SetBool(string name, bool value) { bools[name] = value; }
-		public bool GetBool(string name) { bool v; return bools.TryGetValue(name, out v) && v; }
 		public void StopPlayback() { playing = false; }
 	}
 
@@ -211,7 +209,7 @@ namespace UnityEngine
 		public void AddField(string fieldName, string value) { campos.Add(new KeyValuePair<string, string>(fieldName, value)); }
 	}
 
-	public class WWW : IDisposable
+	public class WWW
 	{
 		readonly System.Threading.Tasks.Task<string> peticion;
 		string texto, fallo;
@@ -240,9 +238,7 @@ namespace UnityEngine
 			catch (Exception e) { fallo = e.Message; texto = string.Empty; }
 		}
 
-		public bool isDone { get { return peticion.IsCompleted; } }
 		public string error { get { Esperar(); return fallo; } }
 		public string text { get { Esperar(); return texto; } }
-		public void Dispose() { }
 	}
 }

@@ -16,8 +16,6 @@ namespace UnityEngine
 	public class GUISkin : Object
 	{
 		public GUIStyle label = new GUIStyle();
-		public GUIStyle box = new GUIStyle();
-		public GUIStyle button = new GUIStyle();
 	}
 
 	public static class GUI

@@ -56,7 +56,7 @@ namespace UnityEngine
 			if (SceneBuilder != null) Build(() => SceneBuilder(level));
 		}
 
-		public static void Build(Action build)
+		static void Build(Action build)
 		{
 			cargando = true;
 			try { build(); }
@@ -156,12 +156,9 @@ namespace UnityEngine
 		public static int height { get { return 1920; } }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended }
-
 	public struct Touch
 	{
-		public Vector2 position, deltaPosition;
-		public TouchPhase phase;
+		public Vector2 deltaPosition;
 	}
 
 	public static class Input
@@ -178,7 +175,6 @@ namespace UnityEngine
 		{
 			if (!pulsado || !pulsadoAntes) return 0f;
 			if (axisName == "Mouse X") return (posicion.x - posicionAntes.x) * 0.1f;
-			if (axisName == "Mouse Y") return (posicion.y - posicionAntes.y) * 0.1f;
 			return 0f;
 		}
 
@@ -187,9 +183,7 @@ namespace UnityEngine
 		public static Touch GetTouch(int index)
 		{
 			Touch t = new Touch();
-			t.position = posicion;
 			t.deltaPosition = pulsadoAntes && pulsado ? (Vector2)(posicion - posicionAntes) : Vector2.zero;
-			t.phase = !pulsadoAntes ? TouchPhase.Began : !pulsado ? TouchPhase.Ended : t.deltaPosition == Vector2.zero ? TouchPhase.Stationary : TouchPhase.Moved;
 			return t;
 		}
 	}
@@ -260,7 +254,6 @@ namespace UnityEngine
 						string[] p = linea.Split('\t');
 						if (p.Length != 3) continue;
 						if (p[0] == "i") claves[p[1]] = int.Parse(p[2], CultureInfo.InvariantCulture);
-						else if (p[0] == "f") claves[p[1]] = float.Parse(p[2], CultureInfo.InvariantCulture);
 						else claves[p[1]] = p[2];
 					}
 				return claves;
@@ -269,19 +262,16 @@ namespace UnityEngine
 
 		public static bool HasKey(string key) { return Claves.ContainsKey(key); }
 		public static void SetInt(string key, int value) { Claves[key] = value; }
-		public static void SetFloat(string key, float value) { Claves[key] = value; }
 		public static void SetString(string key, string value) { Claves[key] = value; }
 		public static int GetInt(string key, int defaultValue = 0) { object v; return Claves.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
-		public static float GetFloat(string key, float defaultValue = 0f) { object v; return Claves.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
 		public static string GetString(string key, string defaultValue = "") { object v; return Claves.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
-		public static void DeleteKey(string key) { Claves.Remove(key); }
 		public static void DeleteAll() { Claves.Clear(); }
 
 		public static void Save()
 		{
 			List<string> lineas = new List<string>();
 			foreach (KeyValuePair<string, object> kv in Claves)
-				lineas.Add((kv.Value is int ? "i" : kv.Value is float ? "f" : "s") + "\t" + kv.Key + "\t" + Convert.ToString(kv.Value, CultureInfo.InvariantCulture));
+				lineas.Add((kv.Value is int ? "i" : "s") + "\t" + kv.Key + "\t" + Convert.ToString(kv.Value, CultureInfo.InvariantCulture));
 			File.WriteAllLines(Fichero, lineas);
 		}
 	}

@@ -69,17 +69,17 @@ namespace UnityEngine
 			return null;
 		}
 
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
+		public T[] GetComponentsInChildren<T>() where T : class
 		{
 			List<T> lista = new List<T>();
-			Recoger(this, lista, includeInactive);
+			Recoger(this, lista);
 			return lista.ToArray();
 		}
-		static void Recoger<T>(GameObject go, List<T> lista, bool inactivos) where T : class
+		static void Recoger<T>(GameObject go, List<T> lista) where T : class
 		{
-			if (!inactivos && !go.activeInHierarchy) return;
+			if (!go.activeInHierarchy) return;
 			foreach (Component c in go.componentes) if (c is T) lista.Add(c as T);
-			for (int i = 0; i < go.transform.childCount; i++) Recoger(go.transform.GetChild(i).gameObject, lista, inactivos);
+			for (int i = 0; i < go.transform.childCount; i++) Recoger(go.transform.GetChild(i).gameObject, lista);
 		}
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null); }
@@ -197,8 +197,6 @@ namespace UnityEngine
 			c.Avanzar();
 			return c;
 		}
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }
@@ -241,7 +239,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Transform padre;
 		readonly List<Transform> hijos = new List<Transform>();
@@ -262,7 +260,6 @@ namespace UnityEngine
 		public Transform root { get { return padre == null ? this : padre.root; } }
 		public int childCount { get { return hijos.Count; } }
 		public Transform GetChild(int i) { return hijos[i]; }
-		public IEnumerator GetEnumerator() { return hijos.ToArray().GetEnumerator(); }
 
 		public Transform Find(string n)
 		{
@@ -291,11 +288,6 @@ namespace UnityEngine
 		{
 			get { return rotation.eulerAngles; }
 			set { rotation = Quaternion.Euler(value); }
-		}
-		public Vector3 localEulerAngles
-		{
-			get { return localRotation.eulerAngles; }
-			set { localRotation = Quaternion.Euler(value); }
 		}
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 

@@ -55,7 +55,6 @@ namespace PromoServer
             {
                 try
                 {
-                    cliente.ReceiveTimeout = 10000;
                     NetworkStream red = cliente.GetStream();
                     string lineaPeticion = LeerLinea(red);
                     if (string.IsNullOrEmpty(lineaPeticion)) return;
@@ -68,19 +67,13 @@ namespace PromoServer
                         string nombre = linea.Substring(0, dosPuntos).Trim();
                         string valor = linea.Substring(dosPuntos + 1).Trim();
                         if (nombre.Equals("Content-Length", StringComparison.OrdinalIgnoreCase)) int.TryParse(valor, out largo);
-                        if (nombre.Equals("Expect", StringComparison.OrdinalIgnoreCase) && valor.Equals("100-continue", StringComparison.OrdinalIgnoreCase))
-                            Escribir(red, "HTTP/1.1 100 Continue\r\n\r\n");
                     }
                     byte[] cuerpo = new byte[Math.Max(0, largo)];
                     for (int leidos = 0, n; leidos < cuerpo.Length; leidos += n)
                         if ((n = red.Read(cuerpo, leidos, cuerpo.Length - leidos)) == 0) break;
 
-                    // Request line: "POST http://promo.example/promocode2.php HTTP/1.1" (proxy form) or "POST /promocode2.php HTTP/1.1".
-                    string metodo = lineaPeticion.Split(' ')[0];
-                    if (metodo != "POST")
-                        Responder(red, "405 Method Not Allowed", "Method Not Allowed");
-                    else
-                        Responder(red, "200 OK", EsValido(Encoding.UTF8.GetString(cuerpo)) ? "YES" : "NO");
+                    // Any request line form is taken: "POST http://promo.example/promocode2.php HTTP/1.1" (proxy form) or "POST /promocode2.php HTTP/1.1".
+                    Responder(red, "200 OK", EsValido(Encoding.UTF8.GetString(cuerpo)) ? "YES" : "NO");
                 }
                 catch (Exception) { } // broken or timed-out connection: just drop it
             }
@@ -112,13 +105,8 @@ namespace PromoServer
         private static void Responder(Stream red, string estado, string cuerpo)
         {
             byte[] datos = Encoding.UTF8.GetBytes(cuerpo);
-            Escribir(red, "HTTP/1.1 " + estado + "\r\nContent-Type: text/plain\r\nContent-Length: " + datos.Length + "\r\nConnection: close\r\n\r\n");
-            red.Write(datos, 0, datos.Length);
-        }
-
-        private static void Escribir(Stream red, string texto)
-        {
-            byte[] datos = Encoding.ASCII.GetBytes(texto);
+            byte[] cabecera = Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + "\r\nContent-Type: text/plain\r\nContent-Length: " + datos.Length + "\r\nConnection: close\r\n\r\n");
+            red.Write(cabecera, 0, cabecera.Length);
             red.Write(datos, 0, datos.Length);
         }
 

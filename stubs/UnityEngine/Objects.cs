@@ -10,7 +10,6 @@ namespace UnityEngine
 	{
 		string nombre;
 		public virtual string name { get { return nombre; } set { nombre = value; } }
-		public override string ToString() { return name; }
 	}
 
 	public sealed class GameObject : Object
@@ -30,7 +29,6 @@ namespace UnityEngine
 			componentes.Add(transform);
 			Host.objetos.Add(this);
 		}
-		public GameObject() : this("New Game Object") { }
 
 		public bool activeSelf { get { return activo; } }
 		public bool activeInHierarchy

@@ -36,15 +36,13 @@ namespace PromoServer
             return servidor;
         }
 
-        public void Parar() => listener.Stop();
-
         private async Task Aceptar()
         {
             while (true)
             {
                 TcpClient cliente;
                 try { cliente = await listener.AcceptTcpClientAsync(); }
-                catch (Exception) { return; } // listener stopped
+                catch (Exception) { return; }
                 _ = Task.Run(() => Atender(cliente));
             }
         }
@@ -115,7 +113,7 @@ namespace PromoServer
         {
             int puerto = args.Length > 0 ? int.Parse(args[0]) : 8089;
             string archivo = args.Length > 1 ? args[1] : Path.Combine(AppContext.BaseDirectory, "codigos.txt");
-            var codigos = File.ReadAllLines(archivo).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#"));
+            var codigos = File.ReadAllLines(archivo).Where(l => !l.TrimStart().StartsWith("#"));
             Servidor servidor = Iniciar(puerto, codigos);
             Console.WriteLine("PromoServer listening on http://127.0.0.1:" + servidor.Puerto);
             Thread.Sleep(Timeout.Infinite);

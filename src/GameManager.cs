@@ -223,6 +223,7 @@ public class GameManager : MonoBehaviour {
         Precioovni = "80000000000000000";
         Preciolaboratorio = "550000000000000000";
         Preciomarketing = "8000000000000000000";
+        Precioriego = "40000000000000000000";
         Precioantena = "200000000000000000000";
 
 
@@ -986,6 +987,14 @@ public class GameManager : MonoBehaviour {
         avionetas2 = 0;
         avionetas3 = 0;
         boings = 0;
+        barco = 0;
+        barcoGrande = 0;
+        submarino = 0;
+        ovni = 0;
+        laboratorio = 0;
+        marketing = 0;
+        riego = 0;
+        antena = 0;
         almacenes = 0;
         currantes = 0;
         sobornos = 0;

@@ -470,7 +470,7 @@ public class IdiomaManager : MonoBehaviour
 	/// returns an empty string.
 	/// </summary>
 	public static string Damekey(string k){
-			
+			string clave=k;
 			if(k=="Nivel"){
 				
 				k=Nivel;
@@ -1179,14 +1179,13 @@ public class IdiomaManager : MonoBehaviour
 		
 		// A field that has not been loaded, or an entry with nothing after '=', is string.Empty.
 		// Substring(0, -1) on it would throw ArgumentOutOfRangeException, so this check lets an
-		// empty text come back empty.
-		if(k!=string.Empty){
+		// empty text come back empty, and a key that matched nothing comes back unchanged.
+		if(k!=string.Empty && k!=clave){
 			
 			// Drops exactly one trailing character, meant to be the line end that the split in
 			// CargaIdioma leaves before the next '#'. For example, "Abc\n" becomes "Abc". Only one
 			// character goes, so if a file's lines end in two characters, one of them stays in the
-			// text. The trim also applies to a key that matched nothing, so "Foo" comes back as
-			// "Fo".
+			// text.
 			k = k.Substring(0, k.Length - 1);	
 		} 
 

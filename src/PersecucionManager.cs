@@ -103,6 +103,7 @@ public class PersecucionManager : MonoBehaviour
         WeedSenberg.transform.rotation = Quaternion.Euler(0, -90, 0);
 
         velocidad = 0;
+        velocidadALaQueArrastrop = 0;
 
         if (PlayerPrefs.HasKey("VictoriasPoli"))
         {

@@ -22,6 +22,7 @@ public class Rueda : MonoBehaviour
 
 	int num;
 	int vueltas;
+	bool enCorte;
 
 	void  Start (){
 
@@ -33,11 +34,14 @@ public class Rueda : MonoBehaviour
 			if (Resultado(transform.eulerAngles.z)==num){
 				if (vueltas<=0){
 			FinResultado(transform.eulerAngles.z);
-				}else
+			return;
+				}else if (!enCorte)
 			Vueltas(num);
-}	
-		// Spin speed scales with remaining turns, so at zero turns it stops rotating.
-		ang=(100*vueltas)*Time.deltaTime;
+			enCorte=true;
+}else enCorte=false;
+		// Spin speed scales with remaining turns, at least that of one turn, so at zero turns it
+		// still reaches the slice.
+		ang=(100*Mathf.Max(vueltas,1))*Time.deltaTime;
 		transform.Rotate(0,0,-ang);
 }
 }
@@ -52,13 +56,14 @@ public class Rueda : MonoBehaviour
 		if (rond<0)rond=Mathf.Abs(rond);
 	Lanzar=true;
 	vueltas=rond;
+	enCorte=false;
 	num=nm;
 	Npos=-Cortes*num;
 	}	
 	
 	int Resultado(float angulo){
 	// Integer division maps the angle to a slice, e.g. 342 gives 36 / 36 = 1.
-	int o=(int)Mathf.Round(378-angulo)/Cortes;
+	int o=(int)Mathf.Round(378-angulo)/Cortes % (360/Cortes);
 	return o;
 }
 	void FinResultado(float angulo){

@@ -39,7 +39,7 @@ public class Ruleta : MonoBehaviour {
 
 	void Resultado(float angulo)
     {
-		int Mul= (int)Mathf.Round(angulo)/Cortes;
+		int Mul= (int)Mathf.Round(angulo)/Cortes % (360/Cortes);
 		Debug.Log("Resultado: "+Mul);
 		Lanzar = false;
 		

@@ -26,6 +26,7 @@ public class Tutorial : MonoBehaviour
 		{
 			gameObject.SetActive(false);
 			scroll.InTuto = false;
+			return;
 		}
 		else
 			scroll.InTuto = true;

@@ -18,7 +18,6 @@ public abstract class Escena
 		GameManager.Estoy_en_Torneo = false;
 		GameManager.Tiempo_Torneo = 30;
 		GameManager.Ingame = false;
-		PersecucionManager.velocidadALaQueArrastrop = 0;
 		RayLuz.estoyEnUnMiniJuego = false;
 		scroll.Incam = false;
 		VientoManager.viento = Vector2.zero;

@@ -98,13 +98,16 @@ public class GranjaTests : Escena
 		Assert.Equal("5000", GameManager.Dinero);
 		Assert.Equal(new[] { 0, 3 }, GameManager.CosechasTipo.Take(2));
 		Assert.Equal("900", GameManager.PrecioSemilla[1]);
+		Assert.True(SumarCadena.ComparaDinero(GameManager.defaultPrecioriego, GameManager.Preciomarketing));
 		Assert.False(scroll.noTienesNingunaCondonacion);
 		Host.Seconds(1.1f);
 		Host.Quit();
 		Assert.Equal("5007", PlayerPrefs.GetString("Dinero"));
+		GameManager.antena = 1;
 		GameManager.reset();
 		Assert.Equal("0", GameManager.Dinero);
 		Assert.Equal(0, GameManager.CosechasTipo[1]);
+		Assert.Equal(0, GameManager.antena);
 	}
 
 	[Fact]
@@ -159,6 +162,14 @@ public class GranjaTests : Escena
 		En<Rueda>("Rueda1").ira(3, 1);
 		Host.Seconds(5);
 		Assert.Equal(360 - 3 * 36, Host.Find("Rueda1").transform.eulerAngles.z, 1);
+		En<Rueda>("Rueda1").ira(5, 0);
+		Host.Seconds(5);
+		Assert.Equal(360 - 5 * 36, Host.Find("Rueda1").transform.eulerAngles.z, 1);
+		En<Rueda>("Rueda1").ira(5, 2);
+		Host.Seconds(1);
+		Assert.NotEqual(360 - 5 * 36, Host.Find("Rueda1").transform.eulerAngles.z, 1);
+		Host.Seconds(5);
+		Assert.Equal(360 - 5 * 36, Host.Find("Rueda1").transform.eulerAngles.z, 1);
 		Guicont g = En<Guicont>("Guicont");
 		g.Ira(0, 3, 0, 0);
 		Host.Seconds(5);
@@ -251,6 +262,7 @@ public class TutorialTests : Escena
 		Host.LoadScene(2);
 		Host.Frame();
 		Assert.False(Activo("Tutorial"));
+		Assert.False(Host.Find("Paso0").activeSelf);
 	}
 
 	[Fact]

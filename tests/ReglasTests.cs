@@ -94,9 +94,9 @@ public class IdiomaTests : Escena
 	}
 
 	[Fact]
-	public void Damekey_sin_clave_recorta_y_con_texto_vacio_devuelve_vacio()
+	public void Damekey_sin_clave_devuelve_la_clave_y_con_texto_vacio_devuelve_vacio()
 	{
-		Assert.Equal("Fo", IdiomaManager.Damekey("Foo"));
+		Assert.Equal("Foo", IdiomaManager.Damekey("Foo"));
 		IdiomaManager.Nivel = string.Empty;
 		Assert.Equal(string.Empty, IdiomaManager.Damekey("Nivel"));
 		IdiomaManager.Nivel = "a\\hb\\nc\n";

@@ -695,9 +695,6 @@ public class GameManager : MonoBehaviour {
             DineroOld = DineroAct;
         }
 
-        string d = Dinero;
-        String ea = CalcDs;
-
 
         // Extra sun spin decays 4 units per scaled second down to 0, and it is added directly to
         // each frame's rotation.
@@ -1082,7 +1079,6 @@ public class HelpScala : MonoBehaviour {
             // and d 0.1 that is ≈0.115. On a 16:9 screen the width is ≈0.205.
             float frustumHeight = 2.0f * Mathf.Tan(Camera.main.fieldOfView * 0.5f * Mathf.Deg2Rad) * distancia;
             float frustumWidth = frustumHeight * Screen.width / Screen.height;
-            float x = (frustumHeight-(frustumWidth*Altura)) / 2;
             
             // Width fills the view at that distance, and depth keeps the starting ratio to the
             // width.

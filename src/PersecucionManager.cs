@@ -197,8 +197,7 @@ public class PersecucionManager : MonoBehaviour
 
         int seconds = (d % (60 * 100)) / 100;
         int hundredths = d % 100;
-        string retval = string.Format("{0:00}:{1:00}", seconds, hundredths);
-        return retval;
+        return string.Format("{0:00}:{1:00}", seconds, hundredths);
     }
 	
 	

@@ -168,8 +168,7 @@ public class SumarCadena : MonoBehaviour {
         // inputs free of leading zeros, no borrow is left after the top digit.
         if (!ComparaDinero(An, Dn))
         {
-            string cero = "0";
-            return cero;
+            return "0";
         }
 
         
@@ -338,10 +337,7 @@ public class SumarCadena : MonoBehaviour {
         // here. Up to 9 digits times at most 99 stays below 10^11, well inside a long.
         if (Dinero.Length < 10 && multiplicador < 100)
         {
-            long nuevoD;
-            nuevoD = Int64.Parse(Dinero);
-
-            return (nuevoD * multiplicador).ToString();
+            return (Int64.Parse(Dinero) * multiplicador).ToString();
         }
         else
         {
@@ -401,10 +397,7 @@ public class SumarCadena : MonoBehaviour {
         // division is used.
         if (Dn.Length < 19)
         {
-            long nuevoD;
-            nuevoD = Int64.Parse(Dn);
-
-            return (nuevoD / Dvr).ToString();
+            return (Int64.Parse(Dn) / Dvr).ToString();
         }
         else
         {

@@ -85,8 +85,6 @@ public class Tutorial : MonoBehaviour
 		if (scroll.InTuto)
 		{
 			GUI.skin = Miskin;
-			// Integer division, so this is a whole-number ratio.
-			float Resol = Screen.width / Screen.height;
 			float BW = Screen.width;
 			float BH = Screen.height / 2.1f;
 			float FW = (Screen.width - BW) / 2;

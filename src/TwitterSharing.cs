@@ -25,9 +25,7 @@ public class TwitterSharing  {
 
     public bool HayTwitter()
     {
-        bool System = false;
-        System = true;
-        return System;
+        return true;
 
     }
 
@@ -53,9 +51,7 @@ public class TwitterSharing  {
 
     public bool HayFacebook()
     {
-        bool System = false;
-        System = true;
-        return System;
+        return true;
 
     }
 }

@@ -150,7 +150,7 @@ public class RayLuz : MonoBehaviour {
 
     void Enciende()
     {
-        luces = farolas.gameObject.GetComponentsInChildren<Light>();
+        luces = farolas.GetComponentsInChildren<Light>();
         foreach (Light l in luces)
         {
             if (l.type == LightType.Point || l.type == LightType.Spot)

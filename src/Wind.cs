@@ -13,21 +13,21 @@ public class Wind : MonoBehaviour {
 	void Start () {
 		// The great-grandparent's name must parse as an integer, or int.Parse throws; it is a
 		// 1-based index into VientoManager.cols.
-		int j = int.Parse(transform.parent.gameObject.transform.parent.gameObject.transform.parent.gameObject.name);
+		int j = int.Parse(transform.parent.parent.parent.name);
 		Canna = GetComponentsInChildren<Transform>();
 		int t = 0;
 		foreach(Transform k in Canna){
 			// GetComponentsInChildren returns this object's own Transform too, first, so index 0
 			// is the root and is only moved to the origin.
 			if (t !=  0){
-				k.gameObject.transform.Rotate(0,0,Random.Range(0,360));
-				k.gameObject.transform.renderer.material.color = VientoManager.cols[j-1];
-				Vector3 a = k.gameObject.transform.localPosition;
+				k.Rotate(0,0,Random.Range(0,360));
+				k.renderer.material.color = VientoManager.cols[j-1];
+				Vector3 a = k.localPosition;
 				// Each leaf is pushed to local z -0.2.
 				a.z = -0.2f;
-				k.gameObject.transform.localPosition = a;
+				k.localPosition = a;
 			}else{
-				k.gameObject.transform.position = Vector3.zero;
+				k.position = Vector3.zero;
 			}
 			t += 1;
 			

@@ -19,7 +19,6 @@ namespace UnityEngine
 		internal bool destruido;
 		internal readonly List<Component> componentes = new List<Component>();
 		public Transform transform { get; private set; }
-		public GameObject gameObject { get { return this; } }
 
 		public GameObject(string name)
 		{

@@ -703,13 +703,13 @@ public class GameManager : MonoBehaviour {
         {
             sol = 0;
         }
-        float CapgetPitch = 1;
+        float MultiplicadorSol = 1;
         // Only boosts above 99 speed up the sun. Example: DineroAlDeslizar 189 gives (90/90)·10 =
         // 10 times the base rate.
         if (DineroAlDeslizar > 99 && TmScale > 1)
         {
-            CapgetPitch = DineroAlDeslizar - 99;
-            CapgetPitch = (CapgetPitch / 90) * 10;
+            MultiplicadorSol = DineroAlDeslizar - 99;
+            MultiplicadorSol = (MultiplicadorSol / 90) * 10;
         }
 
         if (scroll.Incam == false)
@@ -719,12 +719,12 @@ public class GameManager : MonoBehaviour {
             {
                 FaseDia = true;
                 // At night the sun turns 0.65 against 0.25 by day, so nights pass faster.
-                Sol.transform.Rotate((CapgetPitch * 0.25F) * Time.deltaTime + sol, 0, 0);
+                Sol.transform.Rotate((MultiplicadorSol * 0.25F) * Time.deltaTime + sol, 0, 0);
             }
             else
             {
                 FaseDia = false;
-                Sol.transform.Rotate((CapgetPitch * 0.65F) * Time.deltaTime + sol, 0, 0);
+                Sol.transform.Rotate((MultiplicadorSol * 0.65F) * Time.deltaTime + sol, 0, 0);
             }
         }
        

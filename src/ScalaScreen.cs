@@ -42,9 +42,9 @@ public class ScalaScreen : MonoBehaviour {
     void CalculaPos()
     {
 
-        float FOVInRadians = 2 * Mathf.Tan(0.5f * Camera.main.fieldOfView * Mathf.Deg2Rad) * distancia;
-		float WidthObj = FOVInRadians * Screen.width/Screen.height;
-        float HeightObj = (FOVInRadians - WidthObj * Altura) / 2;
+        float frustumHeight = 2 * Mathf.Tan(0.5f * Camera.main.fieldOfView * Mathf.Deg2Rad) * distancia;
+		float WidthObj = frustumHeight * Screen.width/Screen.height;
+        float HeightObj = (frustumHeight - WidthObj * Altura) / 2;
 
 
         transform.position = Camera.main.transform.position;
